@@ -29,6 +29,8 @@ public class Score : MonoBehaviour {
     };
 
     public bool emailEnabled  = true;
+    public string smtpHost = "smtp.gmail.com";
+    public int smtpPort = 587;
 
     private bool finalDoneOnce;
 
@@ -214,8 +216,8 @@ public class Score : MonoBehaviour {
                     + "\n\nName : " + firstName + " " + lastName
                     + "\nEmail : " + email;
 
-        SmtpClient smtp = new SmtpClient("smtp.gmail.com");
-        smtp.Port = 587;
+        SmtpClient smtp = new SmtpClient(smtpHost);
+        smtp.Port = smtpPort;
 
         smtp.Credentials = new NetworkCredential("prize.winner@mail.example", "YOUR_SMTP_PASSWORD");
         smtp.EnableSsl = true;
