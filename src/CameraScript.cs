@@ -401,12 +401,12 @@ public class CameraScript : MonoBehaviour {
 
     void randomAudio() {
 
-        // random[0] is never chosen: Range(1, n) gives 1..n-1, and the decrement maps that to
-        // 0..n-2.
+        // Range(1, n + 1) gives 1..n, and the decrement maps that to 0..n-1, so any clip but the
+        // last three chosen can play.
         int rand = Random.Range(1, random.Length);
 
         do {
-            rand = Random.Range(1, random.Length);
+            rand = Random.Range(1, random.Length + 1);
             rand--;
             defaultAudio = random[ rand ];
 
