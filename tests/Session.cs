@@ -1,6 +1,8 @@
 using System;
+using System.Collections;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -45,6 +47,81 @@ public class Session
     public T Get<T>(string name)
     {
         return Scenes.built[name].GetComponent<T>();
+    }
+
+    public static Session Explore()
+    {
+        return new Session("press Explore", "wait 0.5");
+    }
+
+    public static Session Challenge()
+    {
+        return new Session("press Challenge", "wait 0.5");
+    }
+
+    public GameObject Object(string name)
+    {
+        return Scenes.built[name];
+    }
+
+    /// <summary>
+    /// Clicks an object and waits for its card to slide in.
+    /// </summary>
+    public void Open(string name)
+    {
+        Run("click " + name, "wait 1.5");
+    }
+
+    /// <summary>
+    /// Closes the open card, then every award that follows it.
+    /// </summary>
+    public void Close()
+    {
+        Run("press CloseButton", "wait 1");
+        while (Object("CategoryAward").transform.position.y > -9)
+        {
+            Run("press CategoryCloseButton", "wait 1");
+        }
+    }
+
+    public void Visit(int room)
+    {
+        Run("press Room0" + room, "wait 2.5");
+    }
+
+    /// <summary>
+    /// Waits until a copy that a spawner makes is on screen.
+    /// </summary>
+    public void WaitFor(string name)
+    {
+        for (int i = 0; i < 20 && GameObject.Find(name) == null; i++)
+        {
+            Run("wait 0.5");
+        }
+    }
+
+    /// <summary>
+    /// The answer column marked correct on each page of the open quiz.
+    /// </summary>
+    public int[] CorrectAnswers()
+    {
+        Quiz quiz = Object("Quiz").GetComponent<Quiz>();
+        BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+        int level = (int)typeof(Quiz).GetField("level", flags).GetValue(quiz);
+        string[,] drawn = (string[,])((ArrayList)typeof(Quiz).GetField("quiz", flags).GetValue(quiz))[level];
+        return Enumerable.Range(0, 5).Select(page => Enumerable.Range(1, 4).First(j => drawn[page, j].EndsWith("X"))).ToArray();
+    }
+
+    /// <summary>
+    /// Picks the given answers, one a page, and presses done.
+    /// </summary>
+    public void Answer(params int[] answers)
+    {
+        foreach (int answer in answers)
+        {
+            Run(answer > 0 ? "press " + answer : "wait 0", "press Quiz_NextPage");
+        }
+        Run("press Quiz_DoneButton");
     }
 
     public string Finish()
