@@ -15,7 +15,7 @@ using UnityEngine.UI;
 public class Player
 {
     private static SmtpServer mailServer;
-    private readonly MailContext mail = new MailContext();
+    private readonly int mailsBefore;
 
     public Player()
     {
@@ -27,7 +27,7 @@ public class Player
             ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, errors) =>
                 errors == SslPolicyErrors.None || certificate.GetCertHashString() == mailServer.Certificate.GetCertHashString();
         }
-        SynchronizationContext.SetSynchronizationContext(mail);
+        mailsBefore = mailServer.Received;
         Campus.smtpPort = mailServer.Port;
         SceneManager.AddScene(0, StartMenu.Build);
         SceneManager.AddScene(1, Campus.Build);
@@ -66,11 +66,16 @@ public class Player
     }
 
     /// <summary>
-    /// Waits until every mail that the game has begun to send is delivered.
+    /// Once Score.Send has run (it hides the e-mail card through HideEmail, which alone sets
+    /// showedEmail), waits until the mail server has received the mail.
     /// </summary>
     public void Finish()
     {
-        mail.WaitForAll();
+        Score score = UnityEngine.Object.FindObjectOfType<Score>();
+        if (score != null && score.showedEmail)
+        {
+            SpinWait.SpinUntil(() => mailServer.Received > mailsBefore, TimeSpan.FromSeconds(30));
+        }
     }
 
     private static float Number(string text)
@@ -202,30 +207,6 @@ public class Player
             case AudioSource a: return " | AudioSource playing " + a.isPlaying + " volume " + F(a.volume);
             case Canvas v: return " | Canvas enabled " + v.enabled;
             default: return string.Empty;
-        }
-    }
-
-    /// <summary>
-    /// Counts the asynchronous operations, such as SmtpClient.SendAsync, begun on the game's thread,
-    /// so that the player can wait for them at the end.
-    /// </summary>
-    private class MailContext : SynchronizationContext
-    {
-        private int pending;
-
-        public override void OperationStarted()
-        {
-            Interlocked.Increment(ref pending);
-        }
-
-        public override void OperationCompleted()
-        {
-            Interlocked.Decrement(ref pending);
-        }
-
-        public void WaitForAll()
-        {
-            SpinWait.SpinUntil(() => Volatile.Read(ref pending) == 0, TimeSpan.FromSeconds(30));
         }
     }
 }

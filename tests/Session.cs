@@ -77,11 +77,25 @@ public class Session
     /// </summary>
     public void Close()
     {
-        Run("press CloseButton", "wait 1");
+        Run("press CloseButton", "wait 2");
+        CloseAwards();
+    }
+
+    public void CloseAwards()
+    {
         while (Object("CategoryAward").transform.position.y > -9)
         {
-            Run("press CategoryCloseButton", "wait 1");
+            Run("press CategoryCloseButton", "wait 2");
         }
+    }
+
+    /// <summary>
+    /// Moves the pointer over a scene object for a frame.
+    /// </summary>
+    public void Point(string name)
+    {
+        Vector3 at = Camera.main.WorldToScreenPoint(Object(name).transform.position);
+        Run("mouse " + (int)at.x + " " + (int)at.y);
     }
 
     public void Visit(int room)
@@ -122,6 +136,61 @@ public class Session
             Run(answer > 0 ? "press " + answer : "wait 0", "press Quiz_NextPage");
         }
         Run("press Quiz_DoneButton");
+    }
+
+    /// <summary>
+    /// The objects to open in each room, in room order.
+    /// </summary>
+    public static readonly string[][] Rooms =
+    {
+        new[] { "CampusMap", "VendingMachine01", "Paula" },
+        new[] { "Chalkboard02", "ClassroomPhone" },
+        new[] { "EbuildClock", "Elevator" },
+        new[] { "Bus(Clone)", "Cloud(Clone)", "Tree", "Plane" },
+        new[] { "Headphone", "BoardGames" },
+        new[] { "ShoppingList", "KitchenCalendar" },
+        new[] { "Window", "Calculator" },
+        new[] { "BedroomWindow", "BedroomPhoto" }
+    };
+
+    /// <summary>
+    /// Opens and closes every object of the room the camera is in, with the awards that follow;
+    /// the character is greeted and left.
+    /// </summary>
+    public void CompleteRoom(int room)
+    {
+        foreach (string name in Rooms[room])
+        {
+            WaitFor(name);
+            if (name == "Paula")
+            {
+                Run("click Paula", "wait 0.5", "press Leave", "wait 2");
+                CloseAwards();
+            }
+            else
+            {
+                Open(name);
+                Close();
+            }
+        }
+    }
+
+    /// <summary>
+    /// Plays challenge mode through every room, passing each quiz on the way.
+    /// </summary>
+    public void PlayThrough()
+    {
+        for (int room = 0; room < 8; room++)
+        {
+            CompleteRoom(room);
+            if (room < 7)
+            {
+                string door = "RightDoor" + (room + 1);
+                Run("click " + door, "wait 1.2");
+                Answer(CorrectAnswers());
+                Run("press Quiz_Close_Button", "wait 1", "click " + door, "wait 3.5");
+            }
+        }
     }
 
     public string Finish()

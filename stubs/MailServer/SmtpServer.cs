@@ -39,18 +39,17 @@ public class SmtpServer
 
     public int Port { get; private set; }
 
+    /// <summary>
+    /// How many messages it has printed.
+    /// </summary>
+    public int Received { get; private set; }
+
     public void Start()
     {
         listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
         Port = ((IPEndPoint)listener.LocalEndpoint).Port;
         Task.Run(AcceptLoop);
-    }
-
-    public void Stop()
-    {
-        listener?.Stop();
-        listener = null;
     }
 
     private async Task AcceptLoop()
@@ -218,6 +217,7 @@ public class SmtpServer
             Console.Out.WriteLine("Subject: " + DecodeWords(Header(head, "Subject")));
             Console.Out.WriteLine(text);
             Console.Out.Flush();
+            Received++;
         }
     }
 
