@@ -427,7 +427,7 @@ public class TopUI : MonoBehaviour
             catSprite = Resources.Load("Award/Social_award", typeof(Sprite)) as Sprite;
             showAward(cat);
          }
-         else if (socialDone == false && socialDoneOnce == false)
+         else
          {
             camScript.camLock =  false;
             curVal = 0;
