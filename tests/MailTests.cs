@@ -7,6 +7,7 @@ public class MailTests
     {
         Session game = Session.Challenge();
         game.PlayThrough();
+        Assert.Contains("Image Final_award", game.Show("CategoryAward"));
         Assert.Equal(-10f, game.Object("CategoryAward").transform.position.y, 3);
         Assert.Equal(0f, game.Object("Email").transform.position.y, 3);
 

@@ -3,12 +3,6 @@ using Xunit;
 
 public class OutdoorTests
 {
-    private static void Point(Session game, string name)
-    {
-        Vector3 at = Camera.main.WorldToScreenPoint(game.Object(name).transform.position);
-        game.Run("mouse " + (int)at.x + " " + (int)at.y);
-    }
-
     [Fact]
     public void SceneryMovesAndTurnsRound()
     {
@@ -58,7 +52,7 @@ public class OutdoorTests
     public void HoveringPulsesAndHighlights()
     {
         Session game = Session.Explore();
-        Point(game, "CampusMap");
+        game.Point("CampusMap");
         game.Run("wait 0.25");
         Assert.Contains("Renderer enabled True", game.Show("CampusMapHighlight"));
         Assert.True(game.Object("CampusMapModel").transform.localScale.x > 1.001f);
@@ -67,7 +61,7 @@ public class OutdoorTests
         Assert.Equal(1f, game.Object("CampusMapModel").transform.localScale.x, 4);
 
         game.Visit(4);
-        Point(game, "Tree");
+        game.Point("Tree");
         game.Run("wait 0.25");
         Assert.Contains("Renderer enabled True", game.Show("TreeHighlight"));
         Assert.True(game.Object("TreeModel").transform.localScale.x > 1.001f);
