@@ -204,6 +204,7 @@ public class Player
             case Toggle t: return " | Toggle isOn " + t.isOn;
             case Scrollbar s: return " | Scrollbar value " + F(s.value);
             case Renderer r: return " | Renderer enabled " + r.enabled;
+            case Animation n: return " | Animation playing " + n.isPlaying;
             case AudioSource a: return " | AudioSource playing " + a.isPlaying + " volume " + F(a.volume);
             case Canvas v: return " | Canvas enabled " + v.enabled;
             default: return string.Empty;

@@ -35,14 +35,15 @@ public class DoorTests
     {
         Session game = Session.Explore();
         game.Visit(5);
-        Animation door = game.Object("FrontDoor").GetComponent<Animation>();
         game.Run("click FrontDoor");
-        Assert.True(door.IsPlaying("Open"));
+        Assert.Contains("Animation playing True", game.Show("FrontDoor"));
         Assert.Contains("playing True", game.Show("DoorOpenSound"));
-        game.Run("wait 1.2", "click FrontDoor");
-        Assert.True(door.IsPlaying("Close"));
+        game.Run("wait 1.2");
+        Assert.Contains("Animation playing False", game.Show("FrontDoor"));
+        game.Run("click FrontDoor");
+        Assert.Contains("Animation playing True", game.Show("FrontDoor"));
         Assert.Contains("playing True", game.Show("DoorCloseSound"));
         game.Run("wait 1.2", "click FrontDoor");
-        Assert.True(door.IsPlaying("Open"));
+        Assert.Contains("playing True", game.Show("DoorOpenSound"));
     }
 }

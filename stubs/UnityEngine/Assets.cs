@@ -101,7 +101,6 @@ namespace UnityEngine
     /// </summary>
     public class Animation : Behaviour
     {
-        private string clipName;
         private double startedAt = double.NaN;
 
         public bool isPlaying
@@ -111,18 +110,12 @@ namespace UnityEngine
 
         public void Play()
         {
-            Play("Default");
+            startedAt = Time.clock;
         }
 
         public void Play(string animation)
         {
-            clipName = animation;
-            startedAt = Time.clock;
-        }
-
-        public bool IsPlaying(string name)
-        {
-            return isPlaying && clipName == name;
+            Play();
         }
     }
 
@@ -150,7 +143,7 @@ namespace UnityEngine
 
     public static class Application
     {
-        public static string absoluteURL { get; set; } = string.Empty;
+        public static string absoluteURL { get; } = string.Empty;
 
         public static void LoadLevel(int index)
         {
@@ -158,13 +151,13 @@ namespace UnityEngine
         }
     }
 
+    /// <summary>
+    /// Fetches nothing: Score's SendAsyncEmail makes one, but nothing starts that coroutine.
+    /// </summary>
     public class WWW
     {
-        public string url;
-
         public WWW(string url)
         {
-            this.url = url;
         }
     }
 
@@ -176,11 +169,8 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Field)]
     public class HeaderAttribute : Attribute
     {
-        public readonly string header;
-
         public HeaderAttribute(string header)
         {
-            this.header = header;
         }
     }
 }

@@ -29,11 +29,6 @@ namespace UnityEngine
         {
             return new Vector2(a.x * d, a.y * d);
         }
-
-        public override string ToString()
-        {
-            return string.Format(CultureInfo.InvariantCulture, "({0:F2}, {1:F2})", x, y);
-        }
     }
 
     public struct Vector3
@@ -49,7 +44,7 @@ namespace UnityEngine
             this.z = z;
         }
 
-        public float this[int index]
+        internal float this[int index]
         {
             get { return index == 0 ? x : index == 1 ? y : z; }
         }
@@ -90,13 +85,14 @@ namespace UnityEngine
         }
     }
 
+    /// <summary>
+    /// The stand-in turns nothing: objects keep no rotation.
+    /// </summary>
     public struct Quaternion
     {
-        public Vector3 eulerAngles;
-
         public static Quaternion Euler(float x, float y, float z)
         {
-            return new Quaternion { eulerAngles = new Vector3(x, y, z) };
+            return new Quaternion();
         }
     }
 

@@ -174,7 +174,7 @@ namespace UnityEngine
             components.Add(c);
         }
 
-        public Component AddComponent(Type type)
+        private Component AddComponent(Type type)
         {
             Component c = (Component)Activator.CreateInstance(type);
             Attach(c);
@@ -310,7 +310,6 @@ namespace UnityEngine
         public string tag
         {
             get { return gameObject.tag; }
-            set { gameObject.tag = value; }
         }
 
         public override string name
@@ -322,16 +321,6 @@ namespace UnityEngine
         public T GetComponent<T>()
         {
             return gameObject.GetComponent<T>();
-        }
-
-        public T GetComponentInChildren<T>()
-        {
-            return gameObject.GetComponentInChildren<T>();
-        }
-
-        public T[] GetComponentsInChildren<T>()
-        {
-            return gameObject.GetComponentsInChildren<T>();
         }
 
         /// <summary>
@@ -369,7 +358,7 @@ namespace UnityEngine
         internal List<Transform> children = new List<Transform>();
         private Transform parentTransform;
 
-        public Vector3 localPosition { get; set; }
+        internal Vector3 localPosition { get; set; }
         public Vector3 localScale { get; set; } = Vector3.one;
 
         public Vector3 position

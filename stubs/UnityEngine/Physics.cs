@@ -29,8 +29,8 @@ namespace UnityEngine
 
     public static class Screen
     {
-        public static int width { get; set; } = 1024;
-        public static int height { get; set; } = 768;
+        public static int width { get; } = 1024;
+        public static int height { get; } = 768;
     }
 
     public struct Ray
@@ -48,7 +48,7 @@ namespace UnityEngine
     public struct RaycastHit
     {
         public Collider collider;
-        public float distance;
+        internal float distance;
     }
 
     public class Camera : Behaviour
@@ -56,7 +56,7 @@ namespace UnityEngine
         /// <summary>
         /// Half the height of the view in world units.
         /// </summary>
-        public float orthographicSize = 5f;
+        private const float orthographicSize = 5f;
         public TransparencySortMode transparencySortMode;
 
         public static Camera main

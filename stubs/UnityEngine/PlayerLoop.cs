@@ -179,7 +179,7 @@ namespace UnityEngine
     /// </summary>
     public static class PlayerLoop
     {
-        public const int FramesPerSecond = 60;
+        internal const int FramesPerSecond = 60;
         internal const double Epsilon = 1e-6;
         internal static int frameCount;
         internal static List<Object> destroyQueue = new List<Object>();

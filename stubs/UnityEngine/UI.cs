@@ -48,7 +48,7 @@ namespace UnityEngine.UI
     public class Text : Graphic
     {
         public string text { get; set; } = string.Empty;
-        public int fontSize = 14;
+        internal int fontSize = 14;
 
         public TextGenerationSettings GetGenerationSettings(Vector2 extents)
         {
