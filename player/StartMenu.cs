@@ -1,4 +1,3 @@
-using UnityEngine;
 
 /// <summary>
 /// Scene 0: the start menu, with a button for each mode.

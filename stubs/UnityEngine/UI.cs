@@ -1,7 +1,6 @@
 // Stand-in for the Unity engine: the UI components, holding what a player would see, with fades
 // that run on the game clock.
 using System;
-using System.Collections.Generic;
 using UnityEngine.Events;
 
 namespace UnityEngine.UI

@@ -85,7 +85,8 @@ public class iTween : MonoBehaviour
     void Update()
     {
         elapsed += Time.deltaTime;
-        float t = duration <= 0 ? 1 : Math.Min(1, elapsed / duration);
+        // A tween of n frames' time ends on its nth frame, whatever the rounding of the sum.
+        float t = elapsed >= duration - 1e-4f ? 1 : elapsed / duration;
         float k = t >= 1 ? 1 : Ease(t);
         Vector3 now = scale ? transform.localScale : transform.position;
         Vector3 eased = from + (to - from) * k;
