@@ -202,7 +202,7 @@ public class Player
             case Button b: return " | Button interactable " + b.interactable + " enabled " + b.enabled;
             case Toggle t: return " | Toggle isOn " + t.isOn;
             case Scrollbar s: return " | Scrollbar value " + F(s.value);
-            case Renderer r: return " | Renderer enabled " + r.enabled;
+            case Renderer r: return " | Renderer enabled " + r.enabled + (r.materials.Length > 0 ? " texture offset " + F(r.materials[0].GetTextureOffset("_MainTex").x) : string.Empty);
             case Animation n: return " | Animation playing " + n.isPlaying;
             case AudioSource a: return " | AudioSource playing " + a.isPlaying + " volume " + F(a.volume);
             case Canvas v: return " | Canvas enabled " + v.enabled;

@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 using Xunit;
 
@@ -21,12 +22,13 @@ public class OutdoorTests
 
         Transform bike = game.Object("Bike").transform;
         Transform plane = game.Object("PlaneModel").transform;
-        Material sky = game.Object("Sky").GetComponent<Renderer>().materials[0];
-        float bikeScale = bike.localScale.x, planeScale = plane.localScale.x, offset = sky.GetTextureOffset("_MainTex").x;
+        float bikeScale = bike.localScale.x, planeScale = plane.localScale.x;
+        string sky = game.Show("Sky");
         game.Run("wait 2");
         Assert.Equal(-bikeScale, bike.localScale.x);
         Assert.Equal(-planeScale, plane.localScale.x);
-        Assert.Equal(offset + 2f, sky.GetTextureOffset("_MainTex").x, 2);
+        float offset = float.Parse(sky.Substring(sky.LastIndexOf(' ')), CultureInfo.InvariantCulture);
+        Assert.EndsWith(" texture offset " + (offset + 2).ToString("F2", CultureInfo.InvariantCulture), game.Show("Sky"));
     }
 
     [Fact]
