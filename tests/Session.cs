@@ -44,11 +44,6 @@ public class Session
         return Run("show " + name).Split('\n', StringSplitOptions.RemoveEmptyEntries).Last().TrimEnd('\r');
     }
 
-    public T Get<T>(string name)
-    {
-        return Scenes.built[name].GetComponent<T>();
-    }
-
     public static Session Explore()
     {
         return new Session("press Explore", "wait 0.5");

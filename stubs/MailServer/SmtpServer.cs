@@ -54,17 +54,16 @@ public class SmtpServer
 
     private async Task AcceptLoop()
     {
-        TcpListener current = listener;
         while (true)
         {
             TcpClient client;
             try
             {
-                client = await current.AcceptTcpClientAsync();
+                client = await listener.AcceptTcpClientAsync();
             }
             catch (Exception)
             {
-                return; // listener stopped
+                return; // listener closed with the process
             }
             _ = Task.Run(() =>
             {
