@@ -596,13 +596,13 @@ public class TopUI : MonoBehaviour
     }
 
     /// <summary>
-    /// Uses the value sampled in the last Update, not a fresh read of the Scrollbar.
+    /// Sets every sound to the value that the Scrollbar holds now.
     /// </summary>
     public void VolumeChange()
     {
         for (int i = 0; i < masterSound.Length; i++)
         {
-            masterSound[i].volume = scrollValue;
+            masterSound[i].volume = GameObject.Find("Scrollbar").GetComponent<Scrollbar>().value;
         }
     }
 

@@ -13,8 +13,11 @@ public class VolumeTests
         Assert.Contains("Image none enabled True", game.Show("Handle"));
         Assert.True(camera.camLock);
         game.Run("slide Scrollbar 0.4");
-        Assert.InRange(game.Object("Click_Default").GetComponent<AudioSource>().volume, 0.4f, 0.46f);
-        Assert.InRange(game.Object("CampusAmbienceLoop").GetComponent<AudioSource>().volume, 0.4f, 0.46f);
+        Assert.Equal(0.4f, game.Object("Click_Default").GetComponent<AudioSource>().volume, 3);
+        Assert.Equal(0.4f, game.Object("CampusAmbienceLoop").GetComponent<AudioSource>().volume, 3);
+        game.Run("slide Scrollbar 0");
+        Assert.All(Object.FindObjectsOfType(typeof(AudioSource)) as AudioSource[], sound => Assert.Equal(0f, sound.volume));
+        game.Run("slide Scrollbar 0.4");
         game.Run("press VolumeButton");
         Assert.Contains("Image none enabled False", game.Show("Handle"));
         Assert.False(camera.camLock);
