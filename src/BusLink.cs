@@ -53,7 +53,7 @@ public class BusLink : MonoBehaviour {
     void ScaleAdd()
     {
 
-        if (highlight != null || scaleGrp != null)
+        if (highlight != null && scaleGrp != null)
         {
 
             // With the default scaleFactor of 100 this adds 0.01 to each axis, and ScaleMinus
@@ -65,7 +65,7 @@ public class BusLink : MonoBehaviour {
     //scales the image using itween
     void ScaleMinus()
     {
-        if (highlight != null || scaleGrp != null)
+        if (highlight != null && scaleGrp != null)
         {
             iTween.ScaleAdd(scaleGrp, new Vector3((scaleFactor / 10000) * -1, (scaleFactor / 10000) * -1, (scaleFactor / 10000) * -1), 0.2f);
             Invoke("ChangeAnimation", 0.2f);
@@ -85,7 +85,7 @@ public class BusLink : MonoBehaviour {
         // No hover effect while a tip is open and the camera is locked.
         if (camScript.camLock == false)
         {
-            if (highlight != null || scaleGrp != null)
+            if (highlight != null && scaleGrp != null)
             {
 
                 InvokeRepeating("HoverAnimation", 0.0f, 0.6f);
@@ -95,7 +95,7 @@ public class BusLink : MonoBehaviour {
     }
     void OnMouseExit()
     {
-        if (highlight != null || scaleGrp != null)
+        if (highlight != null && scaleGrp != null)
         {
             // Stops new pulses only; a pulse already under way still finishes and restores the
             // scale.

@@ -41,14 +41,14 @@ public class CloudLink : MonoBehaviour {
 	}
 	
 	void ScaleAdd(){
-		if(highlight != null || scaleGrp != null){
+		if(highlight != null && scaleGrp != null){
 			// With the default scaleFactor of 100 this adds 0.01 to every scale axis over 0.2 s.
 			iTween.ScaleAdd (scaleGrp, new Vector3(scaleFactor/10000, scaleFactor/10000, scaleFactor/10000), 0.2f);	
 		}		
 	}
 	
 	void ScaleMinus(){
-		if(highlight != null || scaleGrp != null){
+		if(highlight != null && scaleGrp != null){
 			// Subtracts the same amount that ScaleAdd added, so after each pulse the scale returns
 			// to where it began.
 			iTween.ScaleAdd (scaleGrp, new Vector3(-scaleFactor/10000, -scaleFactor/10000, -scaleFactor/10000), 0.2f);
@@ -67,7 +67,7 @@ public class CloudLink : MonoBehaviour {
 	void OnMouseEnter() {
 	
 		if(!camScript.camLock){
-			if(highlight != null || scaleGrp != null){
+			if(highlight != null && scaleGrp != null){
 				// Starts a pulse at once and then one every 0.6 s until the mouse leaves.
 				InvokeRepeating("HoverAnimation", 0f, 0.6f);
 				highlight.GetComponent<Renderer>().enabled = true;
@@ -76,7 +76,7 @@ public class CloudLink : MonoBehaviour {
 	}
 	
 	void OnMouseExit(){
-		if(highlight != null || scaleGrp != null){
+		if(highlight != null && scaleGrp != null){
 			CancelInvoke("HoverAnimation");
 			highlight.GetComponent<Renderer>().enabled = false;
 		}

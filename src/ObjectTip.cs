@@ -1167,7 +1167,7 @@ public class ObjectTip : MonoBehaviour
 
     private void ScaleAdd()
     {
-        if(highlight != null || scaleGrp != null)
+        if(highlight != null && scaleGrp != null)
         {
             // The per-axis step is scaleFactor / 10000, so the default 100 adds 0.01. ScaleMinus
             // subtracts the same amount, leaving the net scale unchanged after each pulse.
@@ -1176,7 +1176,7 @@ public class ObjectTip : MonoBehaviour
     }
     private void ScaleMinus()
     {
-        if(highlight != null || scaleGrp != null)
+        if(highlight != null && scaleGrp != null)
         {
             iTween.ScaleAdd(scaleGrp, new Vector3(-scaleFactor/10000,-scaleFactor/10000,-scaleFactor/10000), 0.2f);
             // The gate reopens only after the shrink has had its 0.2 s.
@@ -1197,7 +1197,7 @@ public class ObjectTip : MonoBehaviour
         // Hover is ignored while any card has locked the camera.
         if(!camScript.camLock)
         {
-            if(highlight != null || scaleGrp != null)
+            if(highlight != null && scaleGrp != null)
             {
                 // Starts the pulse immediately and repeats it every 0.6 s until OnMouseExit or
                 // MoveTipCard cancels it.
@@ -1209,7 +1209,7 @@ public class ObjectTip : MonoBehaviour
 
     void OnMouseExit() 
     {
-        if(highlight != null || scaleGrp != null)
+        if(highlight != null && scaleGrp != null)
         {
             CancelInvoke ("HoverAnimation");
             highlight.GetComponent<Renderer>().enabled = false;

@@ -44,7 +44,7 @@ public class TreeLink : MonoBehaviour
 	
 	void ScaleAdd()
 	{
-		if(highlight != null || scaleGrp != null)
+		if(highlight != null && scaleGrp != null)
 		{
 			// With the default scaleFactor of 100, this adds 0.01 to each axis.
 			iTween.ScaleAdd (scaleGrp, new Vector3 ((scaleFactor / 10000), (scaleFactor / 10000), (scaleFactor / 10000)), 0.2f);
@@ -53,7 +53,7 @@ public class TreeLink : MonoBehaviour
 	
 	void ScaleMinus()
 	{
-		if(highlight != null || scaleGrp != null)
+		if(highlight != null && scaleGrp != null)
 		{
 			iTween.ScaleAdd (scaleGrp, new Vector3 (-(scaleFactor / 10000), -(scaleFactor / 10000), -(scaleFactor / 10000)), 0.2f);
 			Invoke("ChangeAnimation",0.2f);
@@ -72,7 +72,7 @@ public class TreeLink : MonoBehaviour
 	{
 		if(camScript.camLock == false)
 		{
-			if(highlight != null || scaleGrp != null)
+			if(highlight != null && scaleGrp != null)
 			{
 				InvokeRepeating("HoverAnimation", 0, 0.6F);
 				highlight.GetComponent<Renderer>().enabled = true;
@@ -82,7 +82,7 @@ public class TreeLink : MonoBehaviour
 	
 	void OnMouseExit()
 	{
-		if(highlight != null || scaleGrp != null)
+		if(highlight != null && scaleGrp != null)
 		{
 			CancelInvoke("HoverAnimation");
 			highlight.GetComponent<Renderer>().enabled = false;

@@ -69,5 +69,14 @@ public class OutdoorTests
         Assert.True(game.Object("TreeModel").transform.localScale.x > 1.001f);
         game.Run("mouse 512 384", "wait 1");
         Assert.Equal(1f, game.Object("TreeModel").transform.localScale.x, 4);
+
+        // A link with only one of its highlight and scale group set hovers without errors.
+        CloudLink cloud = GameObject.Find("Cloud(Clone)").GetComponent<CloudLink>();
+        GameObject highlight = cloud.highlight;
+        cloud.highlight = null;
+        Assert.DoesNotContain("Exception", game.Point("Cloud(Clone)") + game.Run("wait 0.5", "mouse 512 384"));
+        cloud.highlight = highlight;
+        cloud.scaleGrp = null;
+        Assert.DoesNotContain("Exception", game.Point("Cloud(Clone)") + game.Run("wait 0.5", "mouse 512 384"));
     }
 }

@@ -85,12 +85,12 @@ public class Session
     }
 
     /// <summary>
-    /// Moves the pointer over a scene object for a frame.
+    /// Moves the pointer over a scene object for a frame, and returns what that printed.
     /// </summary>
-    public void Point(string name)
+    public string Point(string name)
     {
-        Vector3 at = Camera.main.WorldToScreenPoint(Object(name).transform.position);
-        Run("mouse " + (int)at.x + " " + (int)at.y);
+        Vector3 at = Camera.main.WorldToScreenPoint(GameObject.Find(name).transform.position);
+        return Run("mouse " + (int)at.x + " " + (int)at.y);
     }
 
     public void Visit(int room)
