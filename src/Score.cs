@@ -90,11 +90,11 @@ public class Score : MonoBehaviour {
 	// Update is called once per frame
 	private void Update () {
 
-        // showedEmail is set only in HideEmail, so ShowEmail runs again every frame, restarting
-        // its tweens and fades, until the e-mail window is closed.
+        // The flag is cleared at once, so ShowEmail starts its tweens and fades only once.
         if (showEmail && !showedEmail) 
         {
             ShowEmail();
+            showEmail = false;
         }
 	}
 
@@ -222,8 +222,14 @@ public class Score : MonoBehaviour {
         smtp.Credentials = new NetworkCredential("prize.winner@mail.example", "YOUR_SMTP_PASSWORD");
         smtp.EnableSsl = true;
 
-        // Returns before delivery. No completion handler is attached here, so success or failure
-        // is not reported.
+        // Returns before delivery. The handler reports a failure and releases the message and client.
+        smtp.SendCompleted += (sender, e) => {
+            if (e.Error != null) {
+                Debug.Log("Email not sent : " + e.Error.Message);
+            }
+            message.Dispose();
+            smtp.Dispose();
+        };
         smtp.SendAsync(message, string.Empty);
     }
 

@@ -37,6 +37,11 @@ public class Session
     }
 
     /// <summary>
+    /// Everything the player has printed so far, from any thread.
+    /// </summary>
+    public string Printed => output.ToString();
+
+    /// <summary>
     /// The line that show prints for the object.
     /// </summary>
     public string Show(string name)
