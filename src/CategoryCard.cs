@@ -252,6 +252,7 @@ public class CategoryCard : MonoBehaviour {
 		// Removing both listeners first stops a repeat click from running the hide sequence twice.
 		closeButton.onClick.RemoveAllListeners();
 		GameObject.Find("UIBackground").GetComponent<Button>().onClick.RemoveAllListeners();
+		CancelInvoke("AddListener");
 		
 		
 		uiBG.CrossFadeAlpha(0f, 0.6f, true);

@@ -998,6 +998,7 @@ public class ObjectTip : MonoBehaviour
 
         // Remove background listener
         GameObject.Find("UIBackground").GetComponent<Button>().onClick.RemoveAllListeners();
+        CancelInvoke("AddListener");
 
         // Turn off UI BG
         uiBG.CrossFadeAlpha(0f,1f,true);

@@ -533,6 +533,7 @@ public class Quiz : MonoBehaviour {
 		GameObject.Find ("Quiz_DoneButton").GetComponent<Button> ().onClick.RemoveAllListeners();
 		GameObject.Find ("Quiz_Close_Button").GetComponent<Button> ().onClick.RemoveAllListeners();
 		GameObject.Find ("UIBackground").GetComponent<Button> ().onClick.RemoveAllListeners();
+		CancelInvoke ("AddListener");
 
 		//Clear global array variable values
 		for (int i = 0; i < answer.Length; i ++) {

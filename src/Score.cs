@@ -288,6 +288,7 @@ public class Score : MonoBehaviour {
     public void HideTipCard() {
         closeButton.onClick.RemoveAllListeners();
         GameObject.Find("UIBackground").GetComponent<Button>().onClick.RemoveAllListeners();
+        CancelInvoke("AddListener");
 
 
         uiBG.enabled = false;

@@ -525,6 +525,7 @@ public class TopUI : MonoBehaviour
     {
        closeButton.onClick.RemoveAllListeners();
        GameObject.Find ("UIBackground").GetComponent<Button>().onClick.RemoveAllListeners();
+       CancelInvoke("AddListener");
        camScript.camLock = true;
        uiBG.enabled = false;
        uiBG.CrossFadeAlpha(0.0f, 1.0f, true);
