@@ -192,9 +192,8 @@ public class Quiz : MonoBehaviour {
 		grp03.GetComponentInChildren<Text>().text = quiz [page, 3].Substring (0, quiz [page, 3].Length - 1);
 		grp04.GetComponentInChildren<Text>().text = quiz [page, 4].Substring (0, quiz [page, 4].Length - 1);
 
-		// Listeners are added on every ShowQuiz call. HideQuiz removes those of the page and done
-		// buttons, but not these toggle listeners, so repeat openings stack further calls to
-		// ChooseAnswer on each toggle.
+		// Listeners are added on every ShowQuiz call. HideQuiz removes them along with those of the
+		// page and done buttons, so each toggle calls ChooseAnswer once.
 		grp01.GetComponentInChildren<Toggle>().onValueChanged.AddListener(delegate {
 			ChooseAnswer(grp01.GetComponentInChildren<Toggle>());
 		});
@@ -303,9 +302,8 @@ public class Quiz : MonoBehaviour {
 		for (int i = 0; i < random.Length; i ++) {
 			random [i] = Random.Range (0, length);
 			// On a clash the index is drawn again and j is reset to -1 so the check restarts from
-			// 0 against every other slot. Slots not filled yet still hold 0, so a draw of 0 also
-			// clashes with them until they are filled.
-			for (int j = 0; j < random.Length; j ++) {
+			// 0 against every slot filled so far.
+			for (int j = 0; j < i; j ++) {
 				if (i != j && random [i] == random [j]) {
 					random [i] = Random.Range (0, length);
 					j = -1;
@@ -556,6 +554,10 @@ public class Quiz : MonoBehaviour {
 		grp02.GetComponentInChildren<Toggle>().isOn = false;
 		grp03.GetComponentInChildren<Toggle>().isOn = false;
 		grp04.GetComponentInChildren<Toggle>().isOn = false;
+		grp01.GetComponentInChildren<Toggle>().onValueChanged.RemoveAllListeners();
+		grp02.GetComponentInChildren<Toggle>().onValueChanged.RemoveAllListeners();
+		grp03.GetComponentInChildren<Toggle>().onValueChanged.RemoveAllListeners();
+		grp04.GetComponentInChildren<Toggle>().onValueChanged.RemoveAllListeners();
 		// The fade is started and then the image is disabled right after, so the background
 		// vanishes at once rather than fading.
 		uiBG.CrossFadeAlpha(0, 1f, true);
